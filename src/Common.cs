@@ -6,7 +6,7 @@ using System.Diagnostics;
 
 namespace VisitorManagementSystem
 {
-    class MyRoutine
+    class Common
     {
         /// <summary>
         /// These values are the MIFARE authentication command codes for key A and key B.
@@ -42,6 +42,13 @@ namespace VisitorManagementSystem
         {
 
             MessageBox.Show(str, title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+        }
+
+        public static void FuncShowErrorMsg(string message, string details, string title)
+        {
+
+            MessageBox.Show(message + "\r\n\r\n" + details, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
         }
 

@@ -47,7 +47,10 @@ namespace VisitorManagementSystem
             this.txtLocation = new System.Windows.Forms.TextBox();
             this.lblCompWebsite = new System.Windows.Forms.Label();
             this.txtCompWebsite = new System.Windows.Forms.TextBox();
+            this.lblInquiry = new System.Windows.Forms.Label();
+            this.txtInquiry = new System.Windows.Forms.TextBox();
             this.btnRegister = new System.Windows.Forms.Button();
+            this.btnSave = new System.Windows.Forms.Button();
             this.btnClear = new System.Windows.Forms.Button();
             this.dgvParticipants = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.picTopLogo)).BeginInit();
@@ -190,6 +193,23 @@ namespace VisitorManagementSystem
             this.txtCompWebsite.TabIndex = 8;
             this.txtParticipantID.ReadOnly = true;
             //
+            // lblInquiry
+            //
+            this.lblInquiry.AutoSize = true;
+            this.lblInquiry.Location = new System.Drawing.Point(450, 103);
+            this.lblInquiry.Name = "lblInquiry";
+            this.lblInquiry.Text = "Inquiry:";
+            this.lblInquiry.Visible = false;
+            //
+            // txtInquiry
+            //
+            this.txtInquiry.Location = new System.Drawing.Point(450, 128);
+            this.txtInquiry.Multiline = true;
+            this.txtInquiry.Name = "txtInquiry";
+            this.txtInquiry.Size = new System.Drawing.Size(298, 216);
+            this.txtInquiry.TabIndex = 9;
+            this.txtInquiry.Visible = false;
+            //
             // btnRegister
             //
             this.btnRegister.Location = new System.Drawing.Point(130, 352);
@@ -198,6 +218,16 @@ namespace VisitorManagementSystem
             this.btnRegister.TabIndex = 10;
             this.btnRegister.Text = "Register";
             this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
+            //
+            // btnSave
+            //
+            this.btnSave.Location = new System.Drawing.Point(130, 352);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(90, 25);
+            this.btnSave.TabIndex = 11;
+            this.btnSave.Text = "Save";
+            this.btnSave.Visible = false;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             //
             // btnClear
             //
@@ -239,7 +269,10 @@ namespace VisitorManagementSystem
             this.Controls.Add(this.txtLocation);
             this.Controls.Add(this.lblCompWebsite);
             this.Controls.Add(this.txtCompWebsite);
+            this.Controls.Add(this.lblInquiry);
+            this.Controls.Add(this.txtInquiry);
             this.Controls.Add(this.btnRegister);
+            this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClear);
             this.Controls.Add(this.dgvParticipants);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -275,7 +308,10 @@ namespace VisitorManagementSystem
         private System.Windows.Forms.TextBox txtLocation;
         private System.Windows.Forms.Label lblCompWebsite;
         private System.Windows.Forms.TextBox txtCompWebsite;
+        private System.Windows.Forms.Label lblInquiry;
+        private System.Windows.Forms.TextBox txtInquiry;
         private System.Windows.Forms.Button btnRegister;
+        private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.DataGridView dgvParticipants;
     }

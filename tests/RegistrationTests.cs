@@ -21,6 +21,7 @@ namespace VisitorManagementSystem.Tests
         {
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
+            ExhibitorTests.Remember(true, MyAppSettings.MyModule.Registration);
             shownAtStart = Dialogs.Answer(DialogResult.No, () => window.Show());
         }
 

@@ -60,15 +60,16 @@ namespace System.Data.OleDb
         }
     }
 
+    /// <summary>
+    /// Jet binds parameters by position, so the name is not kept.
+    /// </summary>
     public class OleDbParameter
     {
         public OleDbParameter(string name, object value)
         {
-            ParameterName = name;
             Value = value;
         }
 
-        public string ParameterName { get; set; }
         public object Value { get; set; }
     }
 

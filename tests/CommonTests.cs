@@ -1,4 +1,3 @@
-using System.IO;
 using Microsoft.Win32;
 using Xunit;
 
@@ -17,21 +16,21 @@ namespace VisitorManagementSystem.Tests
         [Fact]
         public void GetDefaultBrowserReadsTheQuotedCommand()
         {
-            using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"HTTP\shell\open\command"))
+            RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"HTTP\shell\open\command");
+            object registered = key.GetValue("");
+            key.SetValue("", "\"/opt/some browser/run\" \"%1\"");
+            try
             {
-                object registered = key.GetValue("");
-                key.SetValue("", "\"/opt/some browser/run\" \"%1\"");
-                try
-                {
-                    Assert.Equal("/opt/some browser/run", Common.GetDefaultBrowser());
-                }
-                finally
-                {
-                    if (registered != null)
-                        key.SetValue("", registered);
-                    else
-                        key.DeleteValue("");
-                }
+                Assert.Equal("/opt/some browser/run", Common.GetDefaultBrowser());
+            }
+            finally
+            {
+                // Leaves the registry as the test found it.
+                if (registered != null)
+                    key.SetValue("", registered);
+                key.Close();
+                if (registered == null)
+                    Registry.ClassesRoot.DeleteSubKey(@"HTTP\shell\open\command");
             }
         }
     }

@@ -27,7 +27,7 @@ namespace VisitorManagementSystem.Tests
         /// <summary>
         /// Saves the answer to the start question, as the program does.
         /// </summary>
-        public static void Remember(bool rememberMyAnswer, MyAppSettings.MyModule module)
+        internal static void Remember(bool rememberMyAnswer, MyAppSettings.MyModule module)
         {
             IndexSettings settings = new IndexSettings();
             settings.rememberMyAnswer = rememberMyAnswer;

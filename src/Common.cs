@@ -185,16 +185,20 @@ namespace VisitorManagementSystem
 		{               
             string browser = null;       
             // Reads the default open command for the HTTP protocol from HKEY_CLASSES_ROOT. If that
-            // key is missing, the method returns null.
+            // key or its value is missing, the method returns null.
             RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"HTTP\shell\open\command");       
             if (key != null) 
 			{        
                 browser = (string)key.GetValue(""); 
+                key.Close();
 
-                //trim off quotes
-			    browser = browser.Remove(0, browser.IndexOf("\"") + 1);           
-				browser = browser.Remove(browser.IndexOf("\""));
-				browser.Trim();
+                //trim off quotes, when the path has them
+                if (browser != null && browser.IndexOf("\"") >= 0)
+                {
+			        browser = browser.Remove(0, browser.IndexOf("\"") + 1);           
+				    browser = browser.Remove(browser.IndexOf("\""));
+                }
+				browser = browser?.Trim();
 			}
 		        
 			return browser;      
@@ -207,12 +211,20 @@ namespace VisitorManagementSystem
 		public static void OpenLink(string arg)
 		{
             // The URL is passed as a command-line argument to the browser executable found in the
-            // registry.
-            Process p       = new Process();
-            p.StartInfo.CreateNoWindow      = true;
-			p.StartInfo.FileName			= GetDefaultBrowser();
-			p.StartInfo.Arguments			= arg;
-			p.Start();
+            // registry. When none is registered, the user is told and nothing is started.
+            string browser = GetDefaultBrowser();
+            if (browser == null)
+            {
+                FuncShowErrorMsg("Unable to open link.", "Default browser not found.", "Open Link");
+                return;
+            }
+            using (Process p = new Process())
+            {
+                p.StartInfo.CreateNoWindow      = true;
+			    p.StartInfo.FileName			= browser;
+			    p.StartInfo.Arguments			= arg;
+			    p.Start();
+            }
 		}
     }
 }

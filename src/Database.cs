@@ -203,7 +203,7 @@ namespace VisitorManagementSystem
 			}
 			catch (Exception ex)
 			{
-				
+				oCatalog.ActiveConnection = null;
 				// Every failure ends here, shows a message and returns false, so callers only ever
 				// see true or false.
 				Common.FuncShowErrorMsg("Unable to create database(Access).",ex.Message,"Create Database");
@@ -423,16 +423,12 @@ namespace VisitorManagementSystem
                 }
                 else
                 {
-                    // check if participant already exist
-                    if (CheckIfExistExcelDB(id, dbNameExcel) == true)
+                    // check if participant exist, as only an existing row can be updated
+                    if (CheckIfExistExcelDB(id, dbNameExcel) == false)
                     {
-                        if (MessageBox.Show("Participant already exist in the database.\r\n" +
-                            "Continue saving?", "Save To Database",
-                            MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                        {
-
-                            return false;
-                        }
+                        Common.FuncShowErrorMsg("Participant does not exist in the database.",
+                            "Transaction is cancelled!", "Save To Database");
+                        return false;
                     }
 
                 }
@@ -467,10 +463,9 @@ namespace VisitorManagementSystem
                 cmd.Parameters.AddWithValue("@inquiry", inquiry);
                 cmd.Parameters.AddWithValue("@id", id);
                 conn.Open();
-                // If no row has this id, nothing is changed and the method still returns true.
-                cmd.ExecuteNonQuery();
-
-                return true;
+                // A workbook created above has no rows yet, so then nothing is changed and the
+                // method returns false.
+                return cmd.ExecuteNonQuery() > 0;
             }
             catch (Exception ex)
             {

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
@@ -5,6 +6,8 @@ namespace VisitorManagementSystem.Tests
 {
     public class CommonTests
     {
+        private const string Command = @"HTTP\shell\open\command";
+
         [Fact]
         public void CardReaderHelpersGiveHexAndErrorTexts()
         {
@@ -14,23 +17,32 @@ namespace VisitorManagementSystem.Tests
         }
 
         [Fact]
-        public void GetDefaultBrowserReadsTheQuotedCommand()
+        public void GetDefaultBrowserReadsTheCommandAndOpenLinkNeedsOne()
         {
-            RegistryKey key = Registry.ClassesRoot.CreateSubKey(@"HTTP\shell\open\command");
+            RegistryKey key = Registry.ClassesRoot.CreateSubKey(Command);
             object registered = key.GetValue("");
-            key.SetValue("", "\"/opt/some browser/run\" \"%1\"");
             try
             {
+                key.SetValue("", "\"/opt/some browser/run\" \"%1\"");
                 Assert.Equal("/opt/some browser/run", Common.GetDefaultBrowser());
+                key.SetValue("", "/opt/browser");
+                Assert.Equal("/opt/browser", Common.GetDefaultBrowser());
+                key.DeleteValue("");
+                Assert.Null(Common.GetDefaultBrowser());
+
+                Registry.ClassesRoot.DeleteSubKey(Command);
+                Assert.Equal(new[] { "Open Link" }, Dialogs.Answer(DialogResult.OK, () => Common.OpenLink("http://localhost/")));
             }
             finally
             {
                 // Leaves the registry as the test found it.
+                key.Close();
+                key = Registry.ClassesRoot.CreateSubKey(Command);
                 if (registered != null)
                     key.SetValue("", registered);
                 key.Close();
                 if (registered == null)
-                    Registry.ClassesRoot.DeleteSubKey(@"HTTP\shell\open\command");
+                    Registry.ClassesRoot.DeleteSubKey(Command);
             }
         }
     }

@@ -85,7 +85,7 @@ namespace VisitorManagementSystem.Tests
                 Assert.Empty(enterId("7"));
                 Assert.Equal("Brochure", inquiry.Text);
                 inquiry.Text = "Price list";
-                Assert.Equal(new[] { "Save To Database", "Save" }, save());
+                Assert.Equal(new[] { "Save" }, save());
 
                 Assert.Empty(enterId("8"));
                 Assert.Equal("", inquiry.Text);
@@ -97,6 +97,12 @@ namespace VisitorManagementSystem.Tests
                 Assert.Equal("Price list", inquiry.Text);
                 Assert.Empty(enterId("8"));
                 Assert.Equal("Demo", inquiry.Text);
+
+                // An ID with no row is not updated, and the update says so.
+                bool isUpdated = true;
+                Assert.Equal(new[] { "Save To Database" }, Dialogs.Answer(DialogResult.OK,
+                    () => isUpdated = Database.UpdateDataExcel("9", "", "", "", "", "", "", "", "", "Demo")));
+                Assert.False(isUpdated);
             }
         }
     }

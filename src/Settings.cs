@@ -18,7 +18,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["rememberMyAnswer"] = (bool)(value);
+                this["rememberMyAnswer"] = value;
             }
         }
 
@@ -35,7 +35,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["frmToShow"] = (MyAppSettings.MyModule)value;
+                this["frmToShow"] = value;
             }
         }
 
@@ -60,7 +60,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbName"] = (string)(value);
+                this["dbName"] = value;
             }
         }
 
@@ -74,7 +74,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbTableName"] = (string)(value);
+                this["dbTableName"] = value;
             }
         }
 
@@ -88,7 +88,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbUserName"] = (string)(value);
+                this["dbUserName"] = value;
             }
         }
 
@@ -106,7 +106,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbPassword"] = (string)(value);
+                this["dbPassword"] = value;
             }
         }
         
@@ -120,7 +120,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["TopLogo"] = (string)(value);
+                this["TopLogo"] = value;
             }
         }
 
@@ -134,7 +134,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["LogoLink"] = (string)(value);
+                this["LogoLink"] = value;
             }
         }
 
@@ -148,7 +148,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["WinTitle"] = (string)(value);
+                this["WinTitle"] = value;
             }
         }
     }
@@ -172,7 +172,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbName"] = (string)(value);
+                this["dbName"] = value;
             }
         }
 
@@ -186,7 +186,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbTableName"] = (string)(value);
+                this["dbTableName"] = value;
             }
         }
 
@@ -200,7 +200,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbUserName"] = (string)(value);
+                this["dbUserName"] = value;
             }
         }
 
@@ -214,7 +214,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["dbPassword"] = (string)(value);
+                this["dbPassword"] = value;
             }
         }
 
@@ -228,7 +228,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["TopLogo"] = (string)(value);
+                this["TopLogo"] = value;
             }
         }
 
@@ -245,7 +245,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["LogoLink"] = (string)(value);
+                this["LogoLink"] = value;
             }
         }
 
@@ -259,7 +259,7 @@ namespace VisitorManagementSystem
             }
             set
             {
-                this["WinTitle"] = (string)(value);
+                this["WinTitle"] = value;
             }
         }
     }

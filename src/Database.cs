@@ -684,8 +684,6 @@ namespace VisitorManagementSystem
 			// an exception is thrown.
 			OleDbConnection oConn;
 			OleDbCommand oCmd			= new OleDbCommand();
-			OleDbDataAdapter oDataAdapter;
-			bool boolFlag				= false;
 
 			try
 			{

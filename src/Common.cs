@@ -23,14 +23,14 @@ namespace VisitorManagementSystem
         /// Writes each byte as two uppercase hex digits followed by a space. For example, {0x0A,
         /// 0xFF} gives "0A FF " with a trailing space, and an empty array gives an empty string.
         /// </summary>
-        public static string FuncByteAsString(byte[] tmpbytes)
+        public static string FuncByteAsString(byte[] bytes)
         {
 
             string str = String.Empty;
 
-            for (int start = 0; start < tmpbytes.Length; start++)
+            for (int index = 0; index < bytes.Length; index++)
 
-                str += String.Format("{0:X2}", tmpbytes[start]) + " ";
+                str += String.Format("{0:X2}", bytes[index]) + " ";
 
 
 
